@@ -77,6 +77,15 @@ namespace ObveTec.Windows.Forms
                             TitleContextMenuStrip.Show(this, e.Location);
         }
 
+        /// <summary>
+        /// Keeps the clickable title strip as wide as the panel after every resize.
+        /// </summary>
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            titleArea.Width = Width;
+        }
+
         [Category("Appearance")]
         [Browsable(true)]
         public string Title { get; set; }
