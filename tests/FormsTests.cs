@@ -217,4 +217,20 @@ public class FormsTests
         container.Controls.Add(new Label());
         Assert.Equal(2, changes.Count);
     }
+
+    [Fact]
+    public void ReadOnlyLogAddsTrimmedTextAndStaysAtTheEnd()
+    {
+        TReadOnlyRichTextBox log = new TReadOnlyRichTextBox();
+        using Form form = Host.Show(log);
+        Assert.True(log.ReadOnly);
+
+        log.AddLine("  first  ");
+        Assert.Equal(Environment.NewLine + "first", log.Text);
+        Assert.Equal(log.TextLength, log.SelectionStart);
+        log.AddText(" more ");
+        log.AddLine("second");
+        Assert.Equal(Environment.NewLine + "firstmore" + Environment.NewLine + "second", log.Text);
+        Assert.Equal(log.TextLength, log.SelectionStart);
+    }
 }
