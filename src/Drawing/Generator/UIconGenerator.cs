@@ -29,7 +29,7 @@ namespace ObveTec.Drawing.Generator
                 return null;
             }
 
-            // The resource manager hands out the same bitmap again, so an effect works on a copy.
+            // The resource manager may hand out the same bitmap again, so an effect works on a copy.
             return (state == IconState.Unknown) ? icon : ApplyStateEffect(new Bitmap(icon), state);
         }
 
