@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ObveTec.Windows.Forms;
 using ObveTec.Windows.ThemedForms;
@@ -68,6 +69,10 @@ public class FormsTests
         Key(Keys.Home, "acdb3");
         Key(Keys.Delete, "acd2");
         Key(Keys.Control | Keys.Shift | Keys.Delete, "-1");
+
+        // Without this the form takes Ctrl or Alt with Up or Down as a dialog key before OnKeyDown.
+        MethodInfo isInputKey = typeof(T1ListBox).GetMethod("IsInputKey", BindingFlags.Instance | BindingFlags.NonPublic);
+        Assert.Equal(new[] { true, true, false }, new[] { Keys.Control | Keys.Down, Keys.Alt | Keys.Up, Keys.Tab }.Select(keys => (bool)isInputKey.Invoke(list, new object[] { keys })));
     }
 
     [Fact]

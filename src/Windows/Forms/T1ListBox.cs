@@ -46,6 +46,15 @@ namespace ObveTec.Windows.Forms
             TextRenderer.DrawText(e.Graphics, item?.ToString() ?? String.Empty, Font, e.Bounds, foreground, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPadding);
         }
 
+        protected override bool IsInputKey(Keys keyData)
+        {
+            // Up and Down held with Ctrl or Alt move rows, so the list keeps them from the form.
+            Keys keyCode = keyData & Keys.KeyCode;
+            if ((keyCode == Keys.Up || keyCode == Keys.Down) && (keyData & (Keys.Control | Keys.Alt)) != 0)
+                return true;
+            return base.IsInputKey(keyData);
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
