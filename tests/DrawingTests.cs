@@ -19,6 +19,8 @@ public class DrawingTests
         // Above 100 percent is clamped to black; a negative percentage brightens.
         Assert.Equal(Color.FromArgb(255, 0, 0, 0), Colour.Darken(Color.FromArgb(200, 100, 10), 150));
         Assert.Equal(Color.FromArgb(255, 110, 55, 11), Colour.Darken(Color.FromArgb(100, 50, 10), -10));
+        // Brightening stops at 255 for a bright channel.
+        Assert.Equal(Color.FromArgb(255, 255, 220, 110), Colour.Darken(Color.FromArgb(250, 200, 100), -10));
     }
 
     [Fact]

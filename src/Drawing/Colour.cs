@@ -17,7 +17,7 @@ namespace ObveTec.Drawing
         public static Color Darken(Color colour, int percentage)
         {
             // Values above 100 are clamped so the multiplier never goes below zero; negative
-            // percentages are not clamped and give a multiplier above 1.
+            // percentages give a multiplier above 1 and brighten, each channel stopping at 255.
             if (percentage > 100)
             {
                 percentage = 100;
@@ -29,9 +29,9 @@ namespace ObveTec.Drawing
             // Math.Round(140.0) = 140. Alpha is carried over unchanged.
             decimal multiplier = Decimal.Divide(percentage, 100);
 
-            int R = (int)Math.Round(colour.R * multiplier);
-            int G = (int)Math.Round(colour.G * multiplier);
-            int B = (int)Math.Round(colour.B * multiplier);
+            int R = (int)Math.Min(255, Math.Round(colour.R * multiplier));
+            int G = (int)Math.Min(255, Math.Round(colour.G * multiplier));
+            int B = (int)Math.Min(255, Math.Round(colour.B * multiplier));
 
             return Color.FromArgb(colour.A, R, G, B);
         }
