@@ -213,6 +213,12 @@ public class FormsTests
         Assert.Equal(Color.Black.ToArgb(), Host.Paint(container).GetPixel(145, 55).ToArgb());
         container.UseCurvedLine = true;
         Assert.Equal(Color.Black.ToArgb(), Host.Paint(container).GetPixel(145, 55).ToArgb());
+        // A group of one control or none has no line to draw.
+        container.GroupCollection.Add(new List<Control> { first });
+        container.GroupCollection.Add(new List<Control>());
+        Host.Paint(container);
+        container.UseCurvedLine = false;
+        Host.Paint(container);
 
         // Shrinking pulls children back inside; adding and removing children are changes.
         container.Width = 220;

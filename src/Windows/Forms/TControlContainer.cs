@@ -68,6 +68,11 @@ namespace ObveTec.Windows.Forms
         {
             base.OnControlRemoved(e);
 
+            // A removed child can no longer be dragged inside the container.
+            e.Control.MouseDown -= control_OnMouseDown;
+            e.Control.MouseUp -= control_OnMouseUp;
+            e.Control.MouseMove -= control_OnMouseMove;
+
             HasChanged();
         }
 
@@ -75,7 +80,8 @@ namespace ObveTec.Windows.Forms
         {
             base.OnPaintBackground(e);
 
-            e.Graphics.DrawRectangle(new(borderColour, borderWidth), T1UserControl.CalcBorderRectangle(ClientRectangle, borderWidth));
+            using Pen borderPen = new(borderColour, borderWidth);
+            e.Graphics.DrawRectangle(borderPen, T1UserControl.CalcBorderRectangle(ClientRectangle, borderWidth));
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
@@ -106,10 +112,12 @@ namespace ObveTec.Windows.Forms
             if (GroupCollection != null)
             {
                 // Each group is joined by one line through the centres of its controls, in list
-                // order.
+                // order; a group of fewer than two controls has no line.
                 foreach (var group in GroupCollection)
                 {
                     var points = ConvertToLinePath(group);
+                    if (points.Length < 2)
+                        continue;
 
                     if (UseCurvedLine)
                         g.DrawCurve(normalLinePen, points);
