@@ -50,7 +50,8 @@ namespace ObveTec.Windows.Forms
                 foreground = ThemedForms.CurrentTheme.FontColour;
             }
 
-            e.Graphics.FillRectangle(new SolidBrush(background), e.Bounds);
+            using SolidBrush backBrush = new(background);
+            e.Graphics.FillRectangle(backBrush, e.Bounds);
             // A null item is drawn as empty text; long text is cut with an ellipsis rather than
             // wrapping.
             TextRenderer.DrawText(e.Graphics, itemData?.ToString() ?? string.Empty, Font, e.Bounds, foreground, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPadding);

@@ -40,7 +40,8 @@ namespace ObveTec.Windows.Forms
                 background = Windows.ThemedForms.CurrentTheme.BackColour;
                 foreground = Windows.ThemedForms.CurrentTheme.FontColour;
             }
-            e.Graphics.FillRectangle(new SolidBrush(background), e.Bounds);
+            using SolidBrush backBrush = new(background);
+            e.Graphics.FillRectangle(backBrush, e.Bounds);
 
             // Draw text
             TextRenderer.DrawText(e.Graphics, item?.ToString() ?? String.Empty, Font, e.Bounds, foreground, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPadding);

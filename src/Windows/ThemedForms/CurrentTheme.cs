@@ -51,7 +51,7 @@ namespace ObveTec.Windows.ThemedForms
         public static Image GetImage(string name, UIconGenerator.IconState iconState = UIconGenerator.IconState.Idle)
         {
             Bitmap bitmap = new Bitmap(IconWidth, IconWidth, PixelFormat.Format32bppArgb);
-            Graphics g = Graphics.FromImage(bitmap);
+            using Graphics g = Graphics.FromImage(bitmap);
             g.PixelOffsetMode = PixelOffsetMode.HighQuality;
             g.SmoothingMode = SmoothingMode.AntiAlias;
 
