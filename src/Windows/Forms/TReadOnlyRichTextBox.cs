@@ -28,6 +28,7 @@ namespace ObveTec.Windows.Forms
         {
             // Windows shows the caret again on selection, focus, click and repaint. That is why
             // every such handler hides it again.
+            base.OnSelectionChanged(e);
             HideCaret(Handle);
         }
 
@@ -38,21 +39,25 @@ namespace ObveTec.Windows.Forms
 
         protected override void OnEnter(EventArgs e)
         {
+            base.OnEnter(e);
             HideCaret(Handle);
         }
 
         protected override void OnLeave(EventArgs e)
         {
+            base.OnLeave(e);
             HideCaret(Handle);
         }
 
         protected override void OnGotFocus(EventArgs e)
         {
+            base.OnGotFocus(e);
             HideCaret(Handle);
         }
 
         protected override void OnLostFocus(EventArgs e)
         {
+            base.OnLostFocus(e);
             HideCaret(Handle);
         }
 
