@@ -61,11 +61,11 @@ namespace ObveTec.Windows.Forms
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            // The hand cursor is used only when TitleCursor has been set to something other than
-            // Default.
+            // TitleCursor is shown over the title only when it has been set to something other
+            // than Default.
             if (TitleCursor != Cursors.Default)
                 if (Enabled)
-                    Cursor = (titleArea.Contains(e.Location)) ? Cursors.Hand : Cursors.Default;
+                    Cursor = (titleArea.Contains(e.Location)) ? TitleCursor : Cursors.Default;
             base.OnMouseMove(e);
         }
 
@@ -122,14 +122,16 @@ namespace ObveTec.Windows.Forms
             get { return isOpen; }
             set
             {
-                // Closing saves the current height first, so opening can restore it. The closed
-                // height is just the title strip.
+                // Closing an open panel saves the current height first, so opening can restore it.
+                // The closed height is just the title strip.
+                bool wasOpen = isOpen;
                 isOpen = value;
                 if (isOpen)
                     Height = lastKnownHeight;
                 else
                 {
-                    lastKnownHeight = Height;
+                    if (wasOpen)
+                        lastKnownHeight = Height;
                     Height = titleArea.Height;
                 }
                 Invalidate();

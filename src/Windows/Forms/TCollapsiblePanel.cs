@@ -60,10 +60,10 @@ namespace ObveTec.Windows.Forms
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            // The hand cursor appears only if TitleCursor is not Default.
+            // TitleCursor appears over the title only if it is not Default.
             if (TitleCursor != Cursors.Default)
                 if (Enabled)
-                    Cursor = (titleArea.Contains(e.Location)) ? Cursors.Hand : Cursors.Default;
+                    Cursor = (titleArea.Contains(e.Location)) ? TitleCursor : Cursors.Default;
             base.OnMouseMove(e);
         }
 
@@ -116,14 +116,16 @@ namespace ObveTec.Windows.Forms
             get { return isOpen; }
             set
             {
-                // Closing records the height to come back to, then shrinks the panel to the title
-                // strip.
+                // Closing an open panel records the height to come back to, then shrinks the panel
+                // to the title strip.
+                bool wasOpen = isOpen;
                 isOpen = value;
                 if (isOpen)
                     Height = lastKnownHeight;
                 else
                 {
-                    lastKnownHeight = Height;
+                    if (wasOpen)
+                        lastKnownHeight = Height;
                     Height = titleArea.Height;
                 }
                 Invalidate();
